@@ -969,6 +969,7 @@ namespace PelreVia
 			this.txt_tag.TabIndex = 12;
 			this.txt_tag.Text = "";
 			this.txt_tag.TextChanged += new System.EventHandler(this.txt_tag_TextChanged_1);
+			this.txt_tag.Enter += new System.EventHandler(this.txt_tag_Enter);
 			// 
 			// lbl_tag
 			// 
@@ -1042,6 +1043,7 @@ namespace PelreVia
 			this.cbo_event.TabIndex = 0;
 			this.cbo_event.TextChanged += new System.EventHandler(this.cbo_event_TextChanged);
 			this.cbo_event.Enter += new System.EventHandler(this.cbo_event_Enter);
+			this.cbo_event.Validated += new System.EventHandler(this.cbo_event_Validated);
 			// 
 			// cmd_sort_events
 			// 

@@ -144,6 +144,7 @@ namespace PelreVia
 			this.cmd_ok.TabIndex = 11;
 			this.cmd_ok.Text = "OK";
 			this.cmd_ok.Click += new System.EventHandler(this.cmd_ok_Click);
+			this.cmd_cancel.Click += new System.EventHandler(this.cmd_cancel_Click);
 			// 
 			// pnl_name
 			// 

@@ -524,6 +524,7 @@ namespace PelreVia
 			this.cmd_add.TabIndex = 11;
 			this.cmd_add.Text = "Add";
 			this.cmd_add.Click += new System.EventHandler(this.cmd_add_Click);
+			this.cmd_cancel.Click += new System.EventHandler(this.cmd_cancel_Click);
 			//
 			// FormAddSpecification
 			//
