@@ -136,6 +136,7 @@ namespace PelreVia
 			// 
 			// cmd_ok
 			// 
+			this.cmd_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.cmd_ok.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.cmd_ok.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.cmd_ok.Location = new System.Drawing.Point(5, 5);

@@ -515,6 +515,7 @@ namespace PelreVia
 			//
 			// cmd_add
 			//
+			this.cmd_add.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.cmd_add.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.cmd_add.Enabled = false;
 			this.cmd_add.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
