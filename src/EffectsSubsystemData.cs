@@ -79,6 +79,23 @@ public abstract class EffectsSubsystemData : ConfigFileData {
 
 	protected abstract string add_effect_specification(string name, string first_line, StreamReader stream_reader);
 
+	/// <summary>
+	/// Adds a copy of a specification under a new name: the original is written and read back, so
+	/// the copy keeps its class and every value that the file holds.
+	/// </summary>
+	public EffectSpecification add_effect_specification_copy(EffectSpecification original, string new_name) {
+		MemoryStream memory_stream = new MemoryStream();
+		StreamWriter stream_writer = new StreamWriter(memory_stream);
+		original.write(stream_writer);
+		stream_writer.Flush();
+		memory_stream.Position = 0;
+		StreamReader stream_reader = new StreamReader(memory_stream);
+		// Skips the original's "[name]" header; the block's first line follows it.
+		read_data_line(stream_reader);
+		add_effect_specification(new_name, read_data_line(stream_reader), stream_reader);
+		return (EffectSpecification)effect_specifications[effect_specifications.Count - 1];
+	}
+
 	private string add_event_response(string name, string in_event, StreamReader stream_reader) {
 		EventResponse event_response = new EventResponse();
 		string next_line = event_response.parse(name, in_event, stream_reader);

@@ -584,12 +584,14 @@ namespace PelreVia
 			// cmd_duplicate_spec
 			// 
 			this.cmd_duplicate_spec.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.cmd_duplicate_spec.Enabled = false;
 			this.cmd_duplicate_spec.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.cmd_duplicate_spec.Location = new System.Drawing.Point(0, 5);
 			this.cmd_duplicate_spec.Name = "cmd_duplicate_spec";
 			this.cmd_duplicate_spec.Size = new System.Drawing.Size(67, 22);
 			this.cmd_duplicate_spec.TabIndex = 0;
 			this.cmd_duplicate_spec.Text = "Duplicate";
+			this.cmd_duplicate_spec.Click += new System.EventHandler(this.cmd_duplicate_spec_Click);
 			// 
 			// pnl_new_spec
 			// 

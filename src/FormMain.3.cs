@@ -461,6 +461,7 @@ namespace PelreVia
 
 			// Grab-baggy ... but do it once per new selection.
 			cmd_spec_remove.Enabled = (selected_effect_specification != null);
+			cmd_duplicate_spec.Enabled = (selected_effect_specification != null);
 			txt_chance.Enabled = (selected_effect_specification != null);
 			cmd_delete_spec.Enabled = (selected_effect_specification != null);
 			// The specification groups follow the response panel, so they are disabled while no

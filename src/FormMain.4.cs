@@ -6,12 +6,21 @@ namespace PelreVia {
 public partial class FormMain : System.Windows.Forms.Form
 {
 	#region Responses
+		private void cmd_new_spec_Click(object sender, System.EventArgs e) {
+			add_specification(null);
+		}
+
+		private void cmd_duplicate_spec_Click(object sender, System.EventArgs e) {
+			add_specification(selected_effect_specification);
+		}
+
 		/// <summary>
-		/// Creates a specification in the active subsystem and appends it to the selected event
+		/// Creates a specification in the active subsystem, of the class chosen in the dialog or,
+		/// when an original is given, as a copy of it, and appends it to the selected event
 		/// response with a chance of "100", keeping the chance list the same length as the
 		/// specification list.
 		/// </summary>
-		private void cmd_new_spec_Click(object sender, System.EventArgs e) {
+		private void add_specification(EffectSpecification original) {
 			if (active_subsystem_data == visual_effects_data) {
 				frm_new_spec_name.subsystem = "visual";
 			} else {
@@ -34,24 +43,29 @@ public partial class FormMain : System.Windows.Forms.Form
 				}
 			}
 			EffectSpecification new_effect_spec;
-			if (active_subsystem_data == visual_effects_data) {
-				new_effect_spec = new VisualEffectSpecification();
+			if (original != null) {
+				// A copy keeps the original's class, whichever class the dialog shows.
+				new_effect_spec = active_subsystem_data.add_effect_specification_copy(original, new_name);
 			} else {
-				// For sound, the chosen class name decides the concrete type: any class containing
-				// "Stream" gets the stream variant.
-				if (frm_new_spec_name.GetSpecificationClassName().IndexOf("Stream") != -1) {
-					new_effect_spec = new StreamSoundEffectSpecification();
+				if (active_subsystem_data == visual_effects_data) {
+					new_effect_spec = new VisualEffectSpecification();
 				} else {
-					new_effect_spec = new NormalSoundEffectSpecification();
+					// For sound, the chosen class name decides the concrete type: any class containing
+					// "Stream" gets the stream variant.
+					if (frm_new_spec_name.GetSpecificationClassName().IndexOf("Stream") != -1) {
+						new_effect_spec = new StreamSoundEffectSpecification();
+					} else {
+						new_effect_spec = new NormalSoundEffectSpecification();
+					}
+					// The property grid is bound early here and again at the end, after the list
+					// selection has changed.
+					prp_specification.SelectedObject = new_effect_spec;
 				}
-				// The property grid is bound early here and again at the end, after the list
-				// selection has changed.
-				prp_specification.SelectedObject = new_effect_spec;
+				new_effect_spec.name = new_name;
+				new_effect_spec.classname = frm_new_spec_name.GetSpecificationClassName();
+				active_subsystem_data.effect_specifications.Add(new_effect_spec);
 			}
-			new_effect_spec.name = new_name;
-			new_effect_spec.classname = frm_new_spec_name.GetSpecificationClassName();
-			active_subsystem_data.effect_specifications.Add(new_effect_spec);
-			selected_event_response.AddSpecification(new_name, frm_new_spec_name.GetSpecificationClassName());
+			selected_event_response.AddSpecification(new_name, new_effect_spec.classname);
 			// Every AddSpecification must be paired with a chance entry, or parsing the saved file
 			// throws because the counts differ.
 			selected_event_response.chance.Add("100");
