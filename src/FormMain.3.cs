@@ -107,14 +107,14 @@ namespace PelreVia
 				this.menu_file_revert.Enabled = false;
 			}
 
-			this.status_bar.Text = msg;
-
-
 			populate_responses_list();
 			this.tab_subsystem.SelectedIndex = 0;
 			// Called directly because setting SelectedIndex to its current value does not raise
 			// the event, and active_subsystem_data must be set before responses are shown.
 			tab_subsystem_SelectedIndexChanged(null, null);
+
+			// Set after the list is filled, which reports its own count there.
+			this.status_bar.Text = msg;
 		}
 
 
@@ -900,9 +900,8 @@ namespace PelreVia
 
 		private void menu_file_exit_Click(object sender, System.EventArgs e)
 		{
-			if (ok_to_exit()) {
-				Close();
-			}
+			// Closing asks about unsaved data, once.
+			Close();
 		}
 
 		private void menu_file_revert_Click(object sender, System.EventArgs e)

@@ -434,8 +434,10 @@ public partial class FormMain : System.Windows.Forms.Form
 
 	private void FormMain_Load(object sender, System.EventArgs e) {
 		// Selecting the first filter triggers SelectedIndexChanged, which fills the response list
-		// on startup.
+		// on startup; the status bar keeps saying which subsystem is ready for editing.
+		string status = status_bar.Text;
 		cbo_filter_subsystem.SelectedIndex = 0;
+		status_bar.Text = status;
 	}
 
 	private void cbo_filter_subsystem_SelectedIndexChanged(object sender, System.EventArgs e) {
