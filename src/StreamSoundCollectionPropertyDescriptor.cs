@@ -50,9 +50,9 @@ namespace PelreVia
 
         public override object GetValue(object component)
         {
-			// The value shown is the name string, while PropertyType reports StreamSoundObject;
-			// the converter bridges the two on edit.
-			return collection[index].StreamName;
+			// The value is the element itself, of PropertyType; the converter shows it as its name
+			// and reads an edited name back, and the grid counts an edit once it reads back here.
+			return collection[index];
         }
 
         public override bool IsReadOnly
@@ -85,13 +85,12 @@ namespace PelreVia
         }
 
         /// <summary>
-        /// Only a StreamSoundObject value is applied; it copies the name into the existing element
-        /// rather than replacing the element.
+        /// Only a StreamSoundObject value is applied; it replaces the element at the index.
         /// </summary>
         public override void SetValue(object component, object value)
         {
             if (value is StreamSoundObject)
-                collection[index].StreamName = ((StreamSoundObject)value).StreamName;
+                ((System.Collections.IList)collection)[index] = value;
         }
     }
 }
