@@ -368,13 +368,20 @@ namespace PelreVia.Tests
 			}
 		}
 
+		/// <summary>A started program with one response deleted and no message box noted.</summary>
+		static Session Unsaved()
+		{
+			Session s = new Session();
+			s.Select("lst_main", "PawnFootstep");
+			s.Click("cmd_delete");
+			s.Boxes.Clear();
+			return s;
+		}
+
 		[Fact]
 		public void Exit_asks_once_while_unsaved_and_saves_on_yes()
 		{
-			using (Session s = new Session()) {
-				s.Select("lst_main", "PawnFootstep");
-				s.Click("cmd_delete");
-				s.Boxes.Clear();
+			using (Session s = Unsaved()) {
 				s.Answers.Enqueue(DialogResult.Cancel);
 				s.Menu("menu_file_exit");
 				Assert.True(s.Form.Visible);
@@ -385,10 +392,7 @@ namespace PelreVia.Tests
 				Assert.Equal(2, s.Boxes.Count);
 				Assert.Null(Session.Response(new VisualEffectsSubsystemData(), "PawnFootstep"));
 			}
-			using (Session s = new Session()) {
-				s.Select("lst_main", "PawnFootstep");
-				s.Click("cmd_delete");
-				s.Boxes.Clear();
+			using (Session s = Unsaved()) {
 				s.Answers.Enqueue(DialogResult.No);
 				s.Menu("menu_file_exit");
 				Assert.True(s.Form.IsDisposed);
