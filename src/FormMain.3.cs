@@ -434,7 +434,9 @@ namespace PelreVia
 		private void lst_effect_specifications_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			specification_selected_maybe_changed();
-			this.prp_specification.Focus();
+			// Only a user's own choice of row sends the focus on; a reselect from the chance box
+			// leaves it there.
+			if (lst_effect_specifications.Focused) this.prp_specification.Focus();
 		}
 
 

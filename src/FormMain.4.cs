@@ -160,8 +160,10 @@ public partial class FormMain : System.Windows.Forms.Form
 			selected_event_response.chance[selected_index] = txt_chance.Text;
 			active_subsystem_data.dirty = true;
 			populate_event_response();
-			// Repopulating clears the list selection, so the edited row is reselected.
+			// Repopulating clears the list selection and the specification's fields, so the edited
+			// row is reselected and its specification shown again.
 			lst_effect_specifications.Items[selected_index].Selected = true;
+			populate_effect_spec();
 		}
 
 			   

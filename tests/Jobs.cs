@@ -198,11 +198,21 @@ namespace PelreVia.Tests
 				chance.Text = "2.5";
 				Assert.Equal(new[] { "Invalid Entry: Chance must be an integer" }, s.Boxes.ToArray());
 				Assert.Equal(new[] { "DustPuff:100", "ExplosionFlash:25" }, Session.Links(response));
+				s.Get<TextBox>("txt_attachment_bone").Text = "Foot";
+				Assert.Equal("(X=0,Y=0,Z=32)", Session.Specification(s.Visual, "ExplosionFlash").locationOffset.ToString());
 
 				s.Select("lst_effect_specifications", "DustPuff");
 				s.Answers.Enqueue(DialogResult.Yes);
 				s.Click("cmd_spec_remove");
 				Assert.Equal(new[] { "ExplosionFlash:25" }, Session.Links(response));
+
+				// Typed into the chance box, the whole number stays there while it is committed.
+				s.Tab("page_sound_effects");
+				s.Select("lst_effect_specifications", "FootstepSound");
+				chance.Focus();
+				chance.Text = "30";
+				Assert.True(chance.Focused);
+				Assert.Equal("FootstepSound", s.Get<TextBox>("txt_effect_spec_name").Text);
 			}
 		}
 
