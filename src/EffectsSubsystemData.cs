@@ -21,12 +21,15 @@ public abstract class EffectsSubsystemData : ConfigFileData {
 		// The counter is static and shared, so it is reset for each file.
 		line_number = 0;
 		string line;
-		while ((line = read_data_line(stream_reader)) != null) {
-			if (line.Substring(0, 1) == "[") {
-				parse(stream_reader, line);
+		try {
+			while ((line = read_data_line(stream_reader)) != null) {
+				if (line.Substring(0, 1) == "[") {
+					parse(stream_reader, line);
+				}
 			}
+		} finally {
+			stream_reader.Close();
 		}
-		stream_reader.Close();
 		try {
 			// Opening for append without writing probes write access without changing the file.
 			StreamWriter stream_writer = File.AppendText(file_name);
@@ -51,7 +54,9 @@ public abstract class EffectsSubsystemData : ConfigFileData {
 		// The block named my_block is the subsystem's own list, skipped on read and rewritten by
 		// write.
 		if (name == my_block) {
-			return skip_block(stream_reader);
+			// An empty own block, as write makes with no event responses, has already read the
+			// next header.
+			return (first_line == null || first_line.Substring(0, 1) == "[") ? first_line : skip_block(stream_reader);
 		}
 		if (first_line == null) {
 			return add_effect_specification(name, first_line, stream_reader);
@@ -137,8 +142,8 @@ public class SoundEffectsSubsystemData : EffectsSubsystemData {
 	protected override string add_effect_specification(string name, string first_line, StreamReader stream_reader) {
 		SoundEffectSpecification effect_specification;
 		// The first line of a sound block decides the type: any mention of "Stream" picks the
-		// stream variant.
-		if (first_line.IndexOf("Stream") != -1) {
+		// stream variant, and a block with no lines is a normal one.
+		if (first_line != null && first_line.IndexOf("Stream") != -1) {
 			effect_specification = new StreamSoundEffectSpecification();
 		} else {
 			effect_specification = new NormalSoundEffectSpecification();

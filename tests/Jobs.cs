@@ -17,6 +17,15 @@ namespace PelreVia.Tests
 				Assert.Equal("Both subsystems are ready for editing!", s.Get<StatusBar>("status_bar").Text);
 				Assert.Equal("&Save Effects Configuration", s.Get<MenuItem>("menu_file_save").Text);
 			}
+			// An empty own block, as a save with no responses writes it, and a last block with no lines.
+			using (Session s = new Session(folder => {
+				string ini = Path.Combine(folder, "SoundEffects.ini");
+				File.WriteAllText(ini, File.ReadAllText(ini).Replace("EventResponse=PawnFootstep\nEventResponse=DoorOpened\n", "") + "\n[EmptySound]\n");
+			})) {
+				Assert.Null(s.Failure);
+				Assert.NotNull(Session.Response(s.Sound, "PawnFootstep"));
+				Assert.IsType<NormalSoundEffectSpecification>(Session.Specification(s.Sound, "EmptySound"));
+			}
 		}
 
 		[Fact]
