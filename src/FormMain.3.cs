@@ -13,7 +13,11 @@ namespace PelreVia
 		[STAThread]
 		static void Main() 
 		{
-			Application.Run(new FormMain());
+			FormMain form_main = new FormMain();
+			// A parsing error at start has already closed the form.
+			if (!form_main.IsDisposed) {
+				Application.Run(form_main);
+			}
 		}
 		
 		
@@ -61,6 +65,7 @@ namespace PelreVia
 				// parsing stopped.
 				System.Windows.Forms.MessageBox.Show("An error was encountered while parsing VisualEffects.ini at line " + System.Convert.ToString(ConfigFileData.line_number) + ": " + pe.Message + ".  The program will exit.", "Parsing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Close();
+				return;
 			}
 			
 			try {
@@ -68,6 +73,7 @@ namespace PelreVia
 			} catch (ParserException pe) {
 				System.Windows.Forms.MessageBox.Show("An error was encountered while parsing SoundEffects.ini at line " + System.Convert.ToString(ConfigFileData.line_number) + ": " + pe.Message + ".  The program will exit.", "Parsing Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Close();
+				return;
 			}
 			
 			string msg = "The ";

@@ -384,6 +384,12 @@ namespace PelreVia.Tests
 				Assert.NotNull(Session.Response(s.Visual, "PawnFootstep"));
 				Assert.Equal(2, s.Boxes.FindAll(box => box.StartsWith("Unsaved Data: ")).Count);
 				Assert.Equal(new[] { "DoorOpened||x", "GrenadeExploded|x|", "PawnFootstep|x|x" }, s.Rows("lst_main"));
+
+				string ini = Path.Combine(s.System_folder, "VisualEffects.ini");
+				File.WriteAllText(ini, File.ReadAllText(ini).Replace("SourceClassName=Pawn", "SourceClass=Pawn"));
+				s.Menu("menu_file_revert");
+				Assert.Contains(s.Boxes, box => box.StartsWith("Parsing Error: "));
+				Assert.True(s.Form.IsDisposed);
 			}
 		}
 

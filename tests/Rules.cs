@@ -49,8 +49,13 @@ namespace PelreVia.Tests
 				string ini = Path.Combine(folder, "VisualEffects.ini");
 				File.WriteAllText(ini, File.ReadAllText(ini).Replace("SourceClassName=Pawn", "SourceClass=Pawn"));
 			})) {
-				Assert.NotNull(s.Failure);
+				Assert.Null(s.Failure);
+				Assert.True(s.Form.IsDisposed);
 				Assert.Contains(s.Boxes, box => box.StartsWith("Parsing Error: An error was encountered while parsing VisualEffects.ini at line 8: Unexpected key 'sourceclass' in EventResponse 'PawnFootstep'."));
+				// Started as the README says, the program ends after the box without an exception.
+				s.Boxes.Clear();
+				typeof(FormMain).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+				Assert.Single(s.Boxes);
 			}
 		}
 

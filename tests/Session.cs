@@ -41,6 +41,8 @@ namespace PelreVia.Tests
 				Failure = e;
 				return;
 			}
+			// A parsing error closes the form before it is shown.
+			if (Form.IsDisposed) return;
 			Form.Show();
 			Application.DoEvents();
 		}
