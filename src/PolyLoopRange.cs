@@ -74,12 +74,13 @@ namespace PelreVia
 		}
 	
 		/// <summary>
-		/// Expects the struct form written by toString, e.g. "(Min=0.5,Max=2)" gives 0.5 and 2.
+		/// Expects the struct form written by toString, e.g. "(Min=0.5,Max=2)" gives 0.5 and 2. Its
+		/// numbers take a point in every culture, since a comma separates the fields.
 		/// </summary>
 		public Range(string rangeString)
 		{			
-			fMin = (float)Double.Parse(SoundStringUtility.ParseStructValue(rangeString, "Min", true));
-			fMax = (float)Double.Parse(SoundStringUtility.ParseStructValue(rangeString, "Max", true));
+			fMin = (float)Double.Parse(SoundStringUtility.ParseStructValue(rangeString, "Min", true), System.Globalization.CultureInfo.InvariantCulture);
+			fMax = (float)Double.Parse(SoundStringUtility.ParseStructValue(rangeString, "Max", true), System.Globalization.CultureInfo.InvariantCulture);
 		}
 	
 		public Range()
@@ -90,7 +91,7 @@ namespace PelreVia
 		
 		public string toString(string keyString)
 		{
-			return keyString + "=(Min=" + Min + ",Max=" + Max + ")";
+			return keyString + "=(Min=" + Min.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",Max=" + Max.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 
 		[
@@ -148,7 +149,7 @@ namespace PelreVia
 	
 		public string toString(string keyString)
 		{
-			return keyString + "=(PolyLoopRange=(Min=" + LoopRange.Min + ",Max=" + LoopRange.Max + "),LoopSoundLimit=" + LoopSoundLimit + ")";
+			return keyString + "=(PolyLoopRange=(Min=" + LoopRange.Min.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",Max=" + LoopRange.Max.ToString(System.Globalization.CultureInfo.InvariantCulture) + "),LoopSoundLimit=" + LoopSoundLimit + ")";
 		}
 	}//class
 	

@@ -368,6 +368,23 @@ namespace PelreVia.Tests
 				Assert.False(s.Visual.dirty);
 				Assert.Equal(new object[] { "Night" }, Session.Response(new VisualEffectsSubsystemData(), "GrenadeExploded").contexts.ToArray());
 			}
+			// Ranges keep their fractions where a comma is the decimal separator.
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try {
+				using (Session s = new Session()) {
+					s.Tab("page_sound_effects");
+					s.Select("lst_main", "PawnFootstep");
+					s.Select("lst_effect_specifications", "FootstepSound");
+					Edit_grid(s, "min: 0,5, max: 2", "PanRange");
+					s.Menu("menu_file_save");
+					SoundEffectSpecification saved = (SoundEffectSpecification)Session.Specification(new SoundEffectsSubsystemData(), "FootstepSound");
+					Assert.Equal(0.5f, saved.PanRange.Min);
+					Assert.Equal(0.9f, saved.PitchRange.Min);
+				}
+			} finally {
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]
