@@ -229,7 +229,7 @@ namespace PelreVia
 			this.Name = "FormNewSpecificationName";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Create a new Specification";
-			this.Activated += new System.EventHandler(this.FormNewSpecificationName_Activated);
+			this.VisibleChanged += new System.EventHandler(this.FormNewSpecificationName_VisibleChanged);
 			this.pnl_add_spec_buttons.ResumeLayout(false);
 			this.pnl_cancel.ResumeLayout(false);
 			this.pnl_add_selected.ResumeLayout(false);
@@ -259,11 +259,12 @@ namespace PelreVia
 		
 		
 		/// <summary>
-		/// Runs every time the form is activated, not just the first time it is shown. Each time,
-		/// the type list is rebuilt and the name box is cleared.
+		/// Runs every time the form is shown, not just the first time, but not when it is only
+		/// activated again. Each time, the type list is rebuilt and the name box is cleared.
 		/// </summary>
-		private void FormNewSpecificationName_Activated(object sender, System.EventArgs e)
+		private void FormNewSpecificationName_VisibleChanged(object sender, System.EventArgs e)
 		{
+			if (!this.Visible) return;
 			this.cbo_specification_type.Items.Clear();
 			
 			if (this.subsystem == "visual")
@@ -279,7 +280,7 @@ namespace PelreVia
 			}
 			
 			// Selecting index 0 means GetSpecificationClassName returns a type, not null, once the
-			// form has been activated.
+			// form has been shown.
 			this.cbo_specification_type.SelectedIndex = 0;
 			this.txt_new_name.Text = "";			
 		}

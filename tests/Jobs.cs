@@ -177,9 +177,17 @@ namespace PelreVia.Tests
 				Name_specification(s, "Smoke", false);
 				s.Click("cmd_new_spec");
 				Assert.Equal(3, s.Visual.effect_specifications.Count);
+				// Coming back to the dialog from another window keeps the typed name.
+				s.Dialog = dialog => {
+					Session.Field<TextBox>(dialog, "txt_new_name").Text = "Embers";
+					typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { EventArgs.Empty });
+					Session.Field<Button>(dialog, "cmd_ok").PerformClick();
+				};
+				s.Click("cmd_new_spec");
+				Assert.NotNull(Session.Specification(s.Visual, "Embers"));
 				Assert.Equal("IGVisualEffectsSubsystem.VisualEffectSpecification", Session.Specification(s.Visual, "Sparks").classname);
-				Assert.Equal(new[] { "DustPuff:100", "Sparks:100" }, Session.Links(Session.Response(s.Visual, "PawnFootstep")));
-				Assert.Equal("Sparks", s.Get<ListView>("lst_effect_specifications").SelectedItems[0].Text);
+				Assert.Equal(new[] { "DustPuff:100", "Sparks:100", "Embers:100" }, Session.Links(Session.Response(s.Visual, "PawnFootstep")));
+				Assert.Equal("Embers", s.Get<ListView>("lst_effect_specifications").SelectedItems[0].Text);
 			}
 		}
 

@@ -72,8 +72,6 @@ namespace PelreVia.Tests
 				} else if (Dialog != null) {
 					Action<Form> fill = Dialog;
 					Dialog = null;
-					// Xvfb has no window manager to activate the dialog, as a desktop does.
-					open.GetType().GetMethod("OnActivated", Any).Invoke(open, new object[] { EventArgs.Empty });
 					fill(open);
 				} else {
 					open.DialogResult = DialogResult.Cancel;
