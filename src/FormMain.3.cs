@@ -875,6 +875,7 @@ namespace PelreVia
 				s.staticMesh = copied_sub.staticMesh;
 				s.tag = copied_sub.tag;
 				s.suffix = copied_sub.suffix;
+				s.targetClassName = copied_sub.targetClassName;
 			} else {
 				// The "?" placeholders mark required fields and keep the new row visible through
 				// any text filter.

@@ -95,12 +95,16 @@ namespace PelreVia.Tests
 		[Fact]
 		public void New_response_adds_a_placeholder_once_or_copies_the_other_subsystems_response()
 		{
-			using (Session s = new Session()) {
+			using (Session s = new Session(folder => {
+				string ini = Path.Combine(folder, "SoundEffects.ini");
+				File.WriteAllText(ini, File.ReadAllText(ini).Replace("SourceClassName=Door", "SourceClassName=Door\nTargetClassName=Player"));
+			})) {
 				s.Select("lst_main", "DoorOpened");
 				s.Click("cmd_new_response");
 				EventResponse copy = Session.Response(s.Visual, "DoorOpened");
 				Assert.Equal("Opened", copy.eventName);
 				Assert.Equal("Door", copy.sourceClassName);
+				Assert.Equal("Player", copy.targetClassName);
 				Assert.Contains("DoorOpened|x|x", s.Rows("lst_main"));
 
 				s.Select("lst_main", "GrenadeExploded");
