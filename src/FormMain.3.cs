@@ -138,6 +138,7 @@ namespace PelreVia
 				cbo_event.Items.Add(data_line.Split(':')[0]); 
 				data_line = ConfigFileData.read_data_line(reader);
 			}
+			reader.Close();
 		  }
 		  catch (System.IO.FileNotFoundException) {
 		  	System.Windows.Forms.MessageBox.Show("The file " + file_name + " was not found (and we need that).  The program will exit.", "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -159,6 +160,7 @@ namespace PelreVia
 				cbo_new_material.Items.Add(data_line);
 				data_line = ConfigFileData.read_data_line(reader);
 			}
+			reader.Close();
       }
       catch (System.IO.FileNotFoundException) {
       	System.Windows.Forms.MessageBox.Show("The file " + file_name + " was not found (and we need that).  The program will exit.", "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -185,6 +187,7 @@ namespace PelreVia
 				cbo_context.Items.Add(data_line.Split(':')[0]); 
 				data_line = ConfigFileData.read_data_line(reader);
 			}
+			reader.Close();
 		  }
 		  catch (System.IO.FileNotFoundException) {
 		  	System.Windows.Forms.MessageBox.Show("The file " + file_name + " was not found (and we need that).  The program will exit.", "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -521,6 +524,7 @@ namespace PelreVia
 				this.txt_effect_spec_name.Text = "";
 			}
 
+			this.chk_precache.Checked = false;
 			this.chk_attach_to_source.Checked = false;
 			this.txt_attachment_bone.Text = "";
 			this.txt_x.Text = "";
@@ -693,9 +697,9 @@ namespace PelreVia
 			  try {
 				// CreateText overwrites the whole file. If writing fails, the file may be left
 				// partly written and the data stays dirty.
-				fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\VisualEffects.ini");
-				this.visual_effects_data.write(fw);
-				fw.Close();
+				using (fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\VisualEffects.ini")) {
+					this.visual_effects_data.write(fw);
+				}
 			  }
 			  catch (Exception ex) {
 			  	System.Windows.Forms.MessageBox.Show("An error occurred while trying to " +
@@ -716,9 +720,9 @@ namespace PelreVia
 				StreamWriter fw;
 
 		  	try {
-				fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\SoundEffects.ini");
-				this.sound_effects_data.write(fw);
-				fw.Close();
+				using (fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\SoundEffects.ini")) {
+					this.sound_effects_data.write(fw);
+				}
 			  }
 			  catch (Exception ex) {
 			  	System.Windows.Forms.MessageBox.Show("An error occurred while trying to " +

@@ -40,7 +40,7 @@ namespace PelreVia
 
         public override string DisplayName
         {
-            get { return "StreamingSoundName"; }
+            get { return "#" + index.ToString(); }
         }
 
         public override string Description

@@ -122,7 +122,7 @@ namespace PelreVia.Tests
 				s.Tab("page_sound_effects");
 				s.Select("lst_main", "DoorOpened");
 				s.Select("lst_effect_specifications", "DoorStream");
-				Jobs.Edit_grid(s, "Sounds/Doors/Bang.ogg", "Streams", "StreamingSoundName");
+				Jobs.Edit_grid(s, "Sounds/Doors/Bang.ogg", "Streams", "#1");
 				StreamSoundEffectSpecification door = (StreamSoundEffectSpecification)Session.Specification(s.Sound, "DoorStream");
 				Assert.Equal("Sounds/Doors/Creak.ogg", door.Streams[0].StreamName);
 				Assert.Equal("Sounds/Doors/Bang.ogg", door.Streams[1].StreamName);
