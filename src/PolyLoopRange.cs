@@ -149,7 +149,7 @@ namespace PelreVia
 	
 		public string toString(string keyString)
 		{
-			return keyString + "=(PolyLoopRange=(Min=" + LoopRange.Min.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",Max=" + LoopRange.Max.ToString(System.Globalization.CultureInfo.InvariantCulture) + "),LoopSoundLimit=" + LoopSoundLimit + ")";
+			return keyString + "=(" + LoopRange.toString("PolyLoopRange") + ",LoopSoundLimit=" + LoopSoundLimit + ")";
 		}
 	}//class
 	
