@@ -19,8 +19,8 @@ namespace PelreVia.Tests
 			}
 			// An empty own block, as a save with no responses writes it, and a last block with no lines.
 			using (Session s = new Session(folder => {
-				string ini = Path.Combine(folder, "SoundEffects.ini");
-				File.WriteAllText(ini, File.ReadAllText(ini).Replace("EventResponse=PawnFootstep\nEventResponse=DoorOpened\n", "") + "\n[EmptySound]\n");
+				Session.Replace(folder, "SoundEffects.ini", "EventResponse=PawnFootstep\nEventResponse=DoorOpened\n", "");
+				File.AppendAllText(Path.Combine(folder, "SoundEffects.ini"), "\n[EmptySound]\n");
 			})) {
 				Assert.Null(s.Failure);
 				Assert.NotNull(Session.Response(s.Sound, "PawnFootstep"));
@@ -95,10 +95,7 @@ namespace PelreVia.Tests
 		[Fact]
 		public void New_response_adds_a_placeholder_once_or_copies_the_other_subsystems_response()
 		{
-			using (Session s = new Session(folder => {
-				string ini = Path.Combine(folder, "SoundEffects.ini");
-				File.WriteAllText(ini, File.ReadAllText(ini).Replace("SourceClassName=Door", "SourceClassName=Door\nTargetClassName=Player"));
-			})) {
+			using (Session s = new Session(folder => Session.Replace(folder, "SoundEffects.ini", "SourceClassName=Door", "SourceClassName=Door\nTargetClassName=Player"))) {
 				s.Select("lst_main", "DoorOpened");
 				s.Click("cmd_new_response");
 				EventResponse copy = Session.Response(s.Visual, "DoorOpened");
@@ -414,8 +411,7 @@ namespace PelreVia.Tests
 				Assert.Equal(2, s.Boxes.FindAll(box => box.StartsWith("Unsaved Data: ")).Count);
 				Assert.Equal(new[] { "DoorOpened||x", "GrenadeExploded|x|", "PawnFootstep|x|x" }, s.Rows("lst_main"));
 
-				string ini = Path.Combine(s.System_folder, "VisualEffects.ini");
-				File.WriteAllText(ini, File.ReadAllText(ini).Replace("SourceClassName=Pawn", "SourceClass=Pawn"));
+				Session.Replace(s.System_folder, "VisualEffects.ini", "SourceClassName=Pawn", "SourceClass=Pawn");
 				s.Menu("menu_file_revert");
 				Assert.Contains(s.Boxes, box => box.StartsWith("Parsing Error: "));
 				Assert.True(s.Form.IsDisposed);

@@ -45,10 +45,7 @@ namespace PelreVia.Tests
 		[Fact]
 		public void A_malformed_ini_shows_a_parsing_error_with_its_line_number()
 		{
-			using (Session s = new Session(folder => {
-				string ini = Path.Combine(folder, "VisualEffects.ini");
-				File.WriteAllText(ini, File.ReadAllText(ini).Replace("SourceClassName=Pawn", "SourceClass=Pawn"));
-			})) {
+			using (Session s = new Session(folder => Session.Replace(folder, "VisualEffects.ini", "SourceClassName=Pawn", "SourceClass=Pawn"))) {
 				Assert.Null(s.Failure);
 				Assert.True(s.Form.IsDisposed);
 				Assert.Contains(s.Boxes, box => box.StartsWith("Parsing Error: An error was encountered while parsing VisualEffects.ini at line 8: Unexpected key 'sourceclass' in EventResponse 'PawnFootstep'."));

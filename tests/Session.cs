@@ -53,6 +53,13 @@ namespace PelreVia.Tests
 			return new FileStream(Path.Combine(folder, file), FileMode.Open, FileAccess.Read, FileShare.Read);
 		}
 
+		/// <summary>Replaces text in a file of the copy, such as in prepare.</summary>
+		public static void Replace(string folder, string file, string old_text, string new_text)
+		{
+			string path = Path.Combine(folder, file);
+			File.WriteAllText(path, File.ReadAllText(path).Replace(old_text, new_text));
+		}
+
 		public string System_folder { get { return Path.Combine(Root, "ContentExpansion", "System"); } }
 
 		static void Copy(string from, string to)
