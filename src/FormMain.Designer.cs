@@ -49,8 +49,8 @@ namespace PelreVia
 			this.pnl_effect_specs_accent = new System.Windows.Forms.Panel();
 			this.grp_effect_specs = new System.Windows.Forms.GroupBox();
 			this.lst_effect_specifications = new System.Windows.Forms.ListView();
-			this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-			this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+			this.col_effect_specification = new System.Windows.Forms.ColumnHeader();
+			this.col_chance = new System.Windows.Forms.ColumnHeader();
 			this.pnl_effect_specs_buttons = new System.Windows.Forms.Panel();
 			this.pnl_duplicate_spec = new System.Windows.Forms.Panel();
 			this.cmd_duplicate_spec = new System.Windows.Forms.Button();
@@ -525,8 +525,8 @@ namespace PelreVia
 			// 
 			this.lst_effect_specifications.Alignment = System.Windows.Forms.ListViewAlignment.SnapToGrid;
 			this.lst_effect_specifications.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-																										this.columnHeader1,
-																										this.columnHeader2});
+																										this.col_effect_specification,
+																										this.col_chance});
 			this.lst_effect_specifications.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lst_effect_specifications.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lst_effect_specifications.FullRowSelect = true;
@@ -544,16 +544,16 @@ namespace PelreVia
 			this.lst_effect_specifications.Click += new System.EventHandler(this.lst_effect_specifications_Click);
 			this.lst_effect_specifications.SelectedIndexChanged += new System.EventHandler(this.lst_effect_specifications_SelectedIndexChanged);
 			// 
-			// columnHeader1
+			// col_effect_specification
 			// 
-			this.columnHeader1.Text = "Effect Specification";
-			this.columnHeader1.Width = 242;
+			this.col_effect_specification.Text = "Effect Specification";
+			this.col_effect_specification.Width = 242;
 			// 
-			// columnHeader2
+			// col_chance
 			// 
-			this.columnHeader2.Text = "Chance";
-			this.columnHeader2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.columnHeader2.Width = 50;
+			this.col_chance.Text = "Chance";
+			this.col_chance.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			this.col_chance.Width = 50;
 			// 
 			// pnl_effect_specs_buttons
 			// 

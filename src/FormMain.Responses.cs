@@ -843,11 +843,11 @@ namespace PelreVia
 			// Warning: side-effect -- packs up items in the list that is about to
 			// be rebuilt.		
 			if (lst_main.SelectedItems.Count > 0 && event_response_index_from_list() == -1) {
-				EffectsSubsystemData xxx_subsystem_data;
+				EffectsSubsystemData other_subsystem_data;
 
-				xxx_subsystem_data = (active_subsystem_data == visual_effects_data) ? sound_effects_data : visual_effects_data;
+				other_subsystem_data = (active_subsystem_data == visual_effects_data) ? sound_effects_data : visual_effects_data;
 
-				foreach (EventResponse er in xxx_subsystem_data.event_responses)
+				foreach (EventResponse er in other_subsystem_data.event_responses)
 				{
 					if (
 						er.name.Trim().ToLower()

@@ -327,8 +327,8 @@ public partial class FormMain : System.Windows.Forms.Form
 		private void txt_sound_spec_data_TextChanged(object sender, System.EventArgs e) {
 			// Any edit of the raw sound data clears the stored lines and marks the data dirty.
 			if (populating_spec) return;
-			SoundEffectSpecification hack = (SoundEffectSpecification)selected_effect_specification;
-			hack.lines.Clear();
+			SoundEffectSpecification sound_spec = (SoundEffectSpecification)selected_effect_specification;
+			sound_spec.lines.Clear();
 			active_subsystem_data.dirty = true;
 		}
 
@@ -346,9 +346,9 @@ public partial class FormMain : System.Windows.Forms.Form
 			cbo_new_material.SelectedIndex = 0;
 			txt_new_effect_class.Text = "";
 			if (lst_materials.SelectedIndices.Count > 0) {
-				VisualEffectSpecification hack = (VisualEffectSpecification)selected_effect_specification;
-				cbo_new_material.Text = (string)hack.materialType[lst_materials.SelectedIndices[0]];
-				txt_new_effect_class.Text = (string)hack.effectClass[lst_materials.SelectedIndices[0]];
+				VisualEffectSpecification visual_spec = (VisualEffectSpecification)selected_effect_specification;
+				cbo_new_material.Text = (string)visual_spec.materialType[lst_materials.SelectedIndices[0]];
+				txt_new_effect_class.Text = (string)visual_spec.effectClass[lst_materials.SelectedIndices[0]];
 			}
 		}
 
@@ -368,17 +368,17 @@ public partial class FormMain : System.Windows.Forms.Form
 		/// Adds to both parallel lists together so their indices stay aligned.
 		/// </summary>
 		private void cmd_add_material_Click(object sender, System.EventArgs e) {
-			VisualEffectSpecification hack = (VisualEffectSpecification)selected_effect_specification;
-			hack.materialType.Add(cbo_new_material.Text.Trim());
-			hack.effectClass.Add(txt_new_effect_class.Text.Trim());
+			VisualEffectSpecification visual_spec = (VisualEffectSpecification)selected_effect_specification;
+			visual_spec.materialType.Add(cbo_new_material.Text.Trim());
+			visual_spec.effectClass.Add(txt_new_effect_class.Text.Trim());
 			active_subsystem_data.dirty = true;
 			populate_effect_spec();
 		}
 
 		private void cmd_remove_material_Click(object sender, System.EventArgs e) {
-			VisualEffectSpecification hack = (VisualEffectSpecification)selected_effect_specification;
-			hack.materialType.RemoveAt(lst_materials.SelectedIndices[0]);
-			hack.effectClass.RemoveAt(lst_materials.SelectedIndices[0]);
+			VisualEffectSpecification visual_spec = (VisualEffectSpecification)selected_effect_specification;
+			visual_spec.materialType.RemoveAt(lst_materials.SelectedIndices[0]);
+			visual_spec.effectClass.RemoveAt(lst_materials.SelectedIndices[0]);
 			active_subsystem_data.dirty = true;
 			populate_effect_spec();
 		}

@@ -166,8 +166,8 @@ public partial class FormMain : System.Windows.Forms.Form
 	internal System.Windows.Forms.Button cmd_add_context;
 	private System.Windows.Forms.GroupBox grp_effect_specs;
 	internal System.Windows.Forms.ListView lst_effect_specifications;
-	internal System.Windows.Forms.ColumnHeader columnHeader1;
-	internal System.Windows.Forms.ColumnHeader columnHeader2;
+	internal System.Windows.Forms.ColumnHeader col_effect_specification;
+	internal System.Windows.Forms.ColumnHeader col_chance;
 	private System.Windows.Forms.Panel pnl_effect_specs_buttons;
 	private System.Windows.Forms.Panel pnl_duplicate_spec;
 	private System.Windows.Forms.Button cmd_duplicate_spec;
