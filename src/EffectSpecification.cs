@@ -57,8 +57,8 @@ namespace PelreVia
 					case "precache"				: this.precache 		= rightSide; break;
 					case "attachtosource"		: this.attachToSource 	= rightSide; break;
 					case "attachmentbone"		: this.attachmentBone   = rightSide; break;
-					case "locationoffset"		: this.locationOffset 	= new Vector ((string)rightSide); break;
-					case "rotationoffset"		: this.rotationOffset 	= new Rotator((string)rightSide); break;
+					case "locationoffset"		: this.locationOffset 	= new Vector (rightSide); break;
+					case "rotationoffset"		: this.rotationOffset 	= new Rotator(rightSide); break;
 					// Keeps only the text between the first and last single quote, so
 					// ClassName=Class'Pkg.Name' gives Pkg.Name. write adds the Class'...' wrapper
 					// back.

@@ -132,8 +132,7 @@ public class VisualEffectsSubsystemData : EffectsSubsystemData {
 	protected override string add_effect_specification(string name, string first_line, StreamReader stream_reader) {
 		VisualEffectSpecification effect_specification = new VisualEffectSpecification();
 		this.effect_specifications.Add(effect_specification);
-		string next_line = effect_specification.parse(name, first_line, stream_reader);
-		return next_line;
+		return effect_specification.parse(name, first_line, stream_reader);
 	}
 }
 
@@ -149,8 +148,7 @@ public class SoundEffectsSubsystemData : EffectsSubsystemData {
 			effect_specification = new NormalSoundEffectSpecification();
 		}
 		this.effect_specifications.Add(effect_specification);
-		string next_line = effect_specification.parse(name, first_line, stream_reader);
-		return next_line;
+		return effect_specification.parse(name, first_line, stream_reader);
 	}
 }
 }

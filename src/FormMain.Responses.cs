@@ -692,12 +692,10 @@ namespace PelreVia
 		{
 			string msg = "[Save] VisualEffects: ";
 			if (this.visual_effects_data.dirty == true) {
-				StreamWriter fw;
-				
 			  try {
 				// CreateText overwrites the whole file. If writing fails, the file may be left
 				// partly written and the data stays dirty.
-				using (fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\VisualEffects.ini")) {
+				using (StreamWriter fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\VisualEffects.ini")) {
 					this.visual_effects_data.write(fw);
 				}
 			  }
@@ -717,10 +715,8 @@ namespace PelreVia
 			
 			msg += "SoundEffects: ";
 			if (this.sound_effects_data.dirty == true) {
-				StreamWriter fw;
-
 		  	try {
-				using (fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\SoundEffects.ini")) {
+				using (StreamWriter fw = System.IO.File.CreateText("..\\..\\ContentExpansion\\System\\SoundEffects.ini")) {
 					this.sound_effects_data.write(fw);
 				}
 			  }

@@ -244,11 +244,10 @@ public partial class FormMain : System.Windows.Forms.Form
 		private void cmd_delete_spec_Click(object sender, System.EventArgs e) {
 			foreach (EventResponse response in active_subsystem_data.event_responses) {
 				for (int i = 0; i < response.NumSpecifications(); i++) {
-					EventResponse another_response = response;
-					if (another_response.GetSpecificationName(i).ToLower()
+					if (response.GetSpecificationName(i).ToLower()
 						== txt_effect_spec_name.Text.Trim().ToLower()) {
-						another_response.RemoveSpecification(i);
-						another_response.chance.RemoveAt(i);
+						response.RemoveSpecification(i);
+						response.chance.RemoveAt(i);
 						// Steps back after a removal so the element shifted into slot i is checked
 						// too.
 						i--;

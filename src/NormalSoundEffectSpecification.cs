@@ -35,7 +35,6 @@ namespace PelreVia
 			string asked_for = "SoundToPlay=Sound'";
 
 			int pos = rhs.IndexOf(asked_for);
-			lhs = lhs.ToLower();
 
 			if (pos != -1)
 			{

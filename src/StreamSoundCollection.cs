@@ -112,9 +112,7 @@ namespace PelreVia
 
             for (int i = 0; i < this.List.Count; i++)
             {
-                StreamSoundCollectionPropertyDescriptor pd = new StreamSoundCollectionPropertyDescriptor(this, i);
-
-                pds.Add(pd);
+                pds.Add(new StreamSoundCollectionPropertyDescriptor(this, i));
 
             }
 

@@ -24,9 +24,7 @@ namespace PelreVia
                 // the message below, which the grid shows to the user.
                 try
                 {
-					string txt = (string)value;
-
-					return new StreamSoundObject(txt);
+					return new StreamSoundObject((string)value);
  
                 }
                 catch { }

@@ -56,8 +56,7 @@ namespace PelreVia
 			lhs = lhs.ToLower();
 			if (lhs.IndexOf("streams") != -1)
 			{
-				string fname = rhs;
-				Streams.Add(new StreamSoundObject(fname));
+				Streams.Add(new StreamSoundObject(rhs));
 			}
 		}
 

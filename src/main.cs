@@ -49,8 +49,7 @@ namespace PelreVia
 							// Takes the text between the last "(" and the closing ")". For "Pkg,
 							// Snd (3)" that is Substring(10, 1), which gives "3".
 							int iFlags=Int32.Parse(ss.Substring(iLastParen+1, ss.Length-iLastParen-2));
-							FlaggedSoundObject fso = new FlaggedSoundObject(s1, s2, iFlags);
-							return fso;
+							return new FlaggedSoundObject(s1, s2, iFlags);
 						}
 					}
 				}
@@ -371,8 +370,7 @@ namespace PelreVia
 			for (int i = 0; i < this.List.Count; i++)
 			{
 				// Create a property descriptor for the sound item and add to the property descriptor collection
-				FlaggedSoundCollectionPropertyDescriptor pd = new FlaggedSoundCollectionPropertyDescriptor(this, i);
-				pds.Add(pd);
+				pds.Add(new FlaggedSoundCollectionPropertyDescriptor(this, i));
 			}
 			// return the property descriptor collection
 			return pds;
