@@ -164,7 +164,7 @@ namespace PelreVia
 
 
 	/// <summary>
-	/// Summary description for CollectionPropertyDescriptor.
+	/// Summary description for FlaggedSoundCollectionPropertyDescriptor.
 	/// </summary>
 	public class FlaggedSoundCollectionPropertyDescriptor : PropertyDescriptor
 	{
@@ -277,7 +277,7 @@ namespace PelreVia
 
 
 	/// <summary>
-	/// Summary description for CollectionConverter.
+	/// Summary description for FlaggedSoundCollection.
 	/// </summary>
 	public class FlaggedSoundCollection : CollectionBase, ICustomTypeDescriptor
 	{
@@ -382,7 +382,7 @@ namespace PelreVia
 
 
 	/// <summary>
-	/// Summary description for frmAdd.
+	/// Summary description for FormAddSpecification.
 	/// </summary>
 	public class FormAddSpecification : Form
 	{
